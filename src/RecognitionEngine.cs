@@ -24,6 +24,7 @@ namespace DraveVel
             mEngine = new SpeechRecognitionEngine();
             mEngine.LoadGrammar(new DictationGrammar());
             mEngine.SpeechRecognized += new EventHandler<SpeechRecognizedEventArgs>(mEngine_SpeechRecognized);
+            mEngine.RecognizeCompleted += delegate { IsInListeningState = false; };
         }
 
         #endregion
@@ -52,7 +53,6 @@ namespace DraveVel
         public void Stop()
         {
             mEngine.RecognizeAsyncStop();
-            IsInListeningState = false;
         }
 
         #endregion

@@ -27,6 +27,7 @@ namespace System.Speech.Recognition
         private volatile bool mStopped;
 
         public event EventHandler<SpeechRecognizedEventArgs> SpeechRecognized;
+        public event EventHandler RecognizeCompleted;
 
         public void LoadGrammar(DictationGrammar grammar)
         {
@@ -53,6 +54,7 @@ namespace System.Speech.Recognition
         public void RecognizeAsyncStop()
         {
             mStopped = true;
+            RecognizeCompleted(this, EventArgs.Empty);
         }
     }
 }
